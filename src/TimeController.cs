@@ -1,0 +1,4 @@
+[System.Serializable]
+public class TimeController : UnityEngine.MonoBehaviour {
+    public static int curScore;
+}

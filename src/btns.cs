@@ -1,0 +1,6 @@
+public enum btns {
+    Mainmenu,
+    Next_round,
+    Pause,
+    Resume
+}
