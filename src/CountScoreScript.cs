@@ -25,9 +25,9 @@ public class CountScoreScript : UnityEngine.MonoBehaviour {
             UnityEngine.Object.Destroy(Ball);
             UnityEngine.Vector3 spawnPosition = new UnityEngine.Vector3(0.1837782f, 9.303549f, 14.86812f);
             UnityEngine.Quaternion spawnRotation = UnityEngine.Quaternion.identity;
-            UnityEngine.GameObject ProjectB = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(Ball, spawnPosition, spawnRotation);
+            UnityEngine.GameObject newBall = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(Ball, spawnPosition, spawnRotation);
             // Clones get a "(Clone)" suffix; renaming keeps the Find calls matching the next ball.
-            ProjectB.name = "bowlingBall";
+            newBall.name = "bowlingBall";
         }
     }
 }
