@@ -18,7 +18,7 @@ public class LoadingSpinner : UnityEngine.MonoBehaviour {
     }
     public void OnGUI() {
         if (loading) {
-            UnityEngine.Vector2 pivot = new UnityEngine.Vector2((float)(UnityEngine.Screen.width / 2), (float)(UnityEngine.Screen.height / 2));
+            UnityEngine.Vector2 pivot = new UnityEngine.Vector2(UnityEngine.Screen.width / 2, UnityEngine.Screen.height / 2);
             // The modulo keeps the angle passed to the GUI below 360 while rotAngle keeps growing.
             UnityEngine.GUIUtility.RotateAroundPivot(rotAngle % 360, pivot);
             // With width 1080 and size 70, left is 505, so the icon's centre sits on the pivot.
