@@ -16,10 +16,8 @@ public class PauseScript : UnityEngine.MonoBehaviour {
         // Looked up every frame until found.
         if (!ads) ads = UnityEngine.GameObject.Find("Unityshowads");
         if (UnityEngine.Input.touchCount > 0) {
-            int i = 0;
             UnityEngine.Touch[] touches = UnityEngine.Input.touches;
-            int count = touches.Length;
-            for (; i < count; ++i) {
+            for (int i = 0; i < touches.Length; ++i) {
                 if (touches[i].phase == UnityEngine.TouchPhase.Began) {
                     if (btn_gui.HitTest(touches[i].position)) btn_gui.texture = btn_slctr_txture;
                 }
@@ -45,23 +43,22 @@ public class PauseScript : UnityEngine.MonoBehaviour {
         if (!IsMobile()) action_up();
     }
     public void action_up() {
-        btns selected = btnsType;
-        if (selected == btns.Mainmenu) {
+        if (btnsType == btns.Mainmenu) {
             // Time scale carries over between scenes, so it is reset before loading; otherwise a
             // paused game would load frozen.
             UnityEngine.Time.timeScale = 1f;
             UnityEngine.Application.LoadLevel("MenuScene");
             UnityEngine.GameObject.Find("admob").SendMessage("ShowInterstitial");
-        } else if (selected == btns.Next_round) {
+        } else if (btnsType == btns.Next_round) {
             UnityEngine.Time.timeScale = 1f;
             UnityEngine.Application.LoadLevel("GamePlay1Scene");
-        } else if (selected == btns.Pause) {
+        } else if (btnsType == btns.Pause) {
             // Zero time scale stops everything driven by deltaTime until Resume sets it back to 1.
             UnityEngine.Time.timeScale = 0f;
             pause_window.active = true;
             ads.SendMessage("ShowAd");
             UnityEngine.Debug.Log("dalsavo pause");
-        } else if (selected == btns.Resume) {
+        } else if (btnsType == btns.Resume) {
             UnityEngine.Time.timeScale = 1f;
             pause_window.active = false;
         }
@@ -72,11 +69,9 @@ public class PauseScript : UnityEngine.MonoBehaviour {
     public bool IsMobile() {
         bool isMobilePlatform = UnityEngine.Application.platform == UnityEngine.RuntimePlatform.IPhonePlayer;
         if (!isMobilePlatform) isMobilePlatform = UnityEngine.Application.platform == UnityEngine.RuntimePlatform.Android;
-        bool mobile = isMobilePlatform;
-        return mobile;
+        return isMobilePlatform;
     }
     public System.Collections.IEnumerator reset() {
-        UnityEngine.WaitForSeconds delay = new UnityEngine.WaitForSeconds(0.2f);
-        yield return delay;
+        yield return new UnityEngine.WaitForSeconds(0.2f);
     }
 }
