@@ -46,7 +46,7 @@ public class speakerScript : MonoBehaviour {
 		else{
 		guitexture.texture = level_tex2d[0];
 		PlayerPrefs.SetInt("sound",1);
-		audio.PlayOneShot(click_BtnSound); ;
+		audio.PlayOneShot(click_BtnSound);
 		GameObject.Find("Music").SendMessage("set_music");
 		}
 	}
